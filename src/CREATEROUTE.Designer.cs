@@ -525,11 +525,11 @@ namespace BelraTro
 
         private void dgvROUTE_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            cmbROUTENAME.Text = dgvROUTE.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
-            txtLOCATION.Text = dgvROUTE.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
-            txtTOLLFREEVEHICLE.Text = dgvROUTE.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
-            txtTARIFF.Text = dgvROUTE.Rows[e.RowIndex].Cells[3].FormattedValue.ToString();
-            txtTOLLAMOUNT.Text = dgvROUTE.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
+            cmbROUTENAME.Text = dgvROUTE.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
+            txtLOCATION.Text = dgvROUTE.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
+            txtTOLLFREEVEHICLE.Text = dgvROUTE.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
+            txtTARIFF.Text = dgvROUTE.Rows[e.RowIndex].Cells[7].FormattedValue.ToString();
+            txtTOLLAMOUNT.Text = dgvROUTE.Rows[e.RowIndex].Cells[5].FormattedValue.ToString();
 
         }
         private void txtTARIFF_KeyPress(object sender, KeyPressEventArgs e)

@@ -179,7 +179,7 @@ namespace BelraTro
             {
                 con.Open();
 
-                if (DialogResult.Yes == MessageBox.Show("", "", MessageBoxButtons.YesNo))
+                if (confirm == DialogResult.Yes)
                 {
                     // If no row is selected, this branch deletes nothing.
                     if (dgvTripDetails.SelectedRows.Count > 0)
