@@ -47,6 +47,11 @@ sealed class TdsSession
             }
         }
         catch (IOException) { }
+        catch (Exception e)
+        {
+            // Only this connection ends.
+            Console.Error.WriteLine(e);
+        }
         finally
         {
             db?.Dispose();
@@ -242,7 +247,7 @@ sealed class TdsSession
             if (rpc) WriteReturnStatus();
             WriteDone(rpc ? (byte)0xFE : (byte)0xFD, 0, 0, 0);
         }
-        catch (Exception e) when (e is SqliteException or NotSupportedException or InvalidOperationException or FormatException)
+        catch (Exception e)
         {
             // Whatever was written for this request is dropped; the error is sent in its place.
             reply.SetLength(0);
