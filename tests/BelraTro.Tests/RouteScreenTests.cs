@@ -44,11 +44,13 @@ namespace BelraTro.Tests
         [Fact]
         public void Typing_a_route_name_title_cases_it_and_lists_its_stops_in_order()
         {
-            Desk.Stop("Quay Line", "Quay Two", "Lorry", 2);
-            Desk.Stop("Quay Line", "Quay One", "Lorry", 1);
-            Desk.Stop("Quay Line", "Quay Three", "Lorry", 3);
-            using (var form = OpenRoute("quay line"))
+            using (var form = OpenRoute(null))
             {
+                // Added after opening, so the name is typed, not matched to the list.
+                Desk.Stop("Quay Line", "Quay Two", "Lorry", 2);
+                Desk.Stop("Quay Line", "Quay One", "Lorry", 1);
+                Desk.Stop("Quay Line", "Quay Three", "Lorry", 3);
+                Desk.Get<ComboBox>(form, "cmbROUTENAME").Text = "quay line";
                 Assert.Equal("Quay Line", Desk.Get<ComboBox>(form, "cmbROUTENAME").Text);
                 Assert.Equal(new[] { "Quay One", "Quay Two", "Quay Three" }, Column(form, "LOCATION"));
             }
