@@ -21,7 +21,7 @@ static class TSql
         (new Regex(@"\bINT\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+PRIMARY\s+KEY)?", RegexOptions.IgnoreCase), "INTEGER PRIMARY KEY AUTOINCREMENT"),
     };
 
-    static readonly Regex CreateProcedure = new(@"^(?:\s|--[^\n]*\n)*CREATE\s+PROC(?:EDURE)?\s+(?:dbo\.)?(\w+)(.*?)\bAS\b(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+    static readonly Regex CreateProcedure = new(@"^(?:\s|--[^\n]*\n)*CREATE\s+PROC(?:EDURE)?\s+(\w+).*?\bAS\b(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
     public static SqliteConnection Open(string connectionString)
     {
@@ -32,7 +32,7 @@ static class TSql
         db.CreateFunction<string, object?, object?>("TSQL_DATEPART", DatePart);
         db.CreateFunction<string?, int, string?>("TSQL_RIGHT", (s, n) => s == null || s.Length <= n ? s : s.Substring(s.Length - n));
         using var cmd = db.CreateCommand();
-        cmd.CommandText = "CREATE TABLE IF NOT EXISTS TSQL_PROCEDURE (NAME TEXT PRIMARY KEY, PARAMS TEXT, BODY TEXT)";
+        cmd.CommandText = "CREATE TABLE IF NOT EXISTS TSQL_PROCEDURE (NAME TEXT PRIMARY KEY, BODY TEXT)";
         cmd.ExecuteNonQuery();
         return db;
     }
@@ -43,9 +43,8 @@ static class TSql
         var proc = CreateProcedure.Match(batch);
         if (proc.Success)
         {
-            var names = Regex.Matches(proc.Groups[2].Value, @"@\w+").Select(m => m.Value);
-            Run(db, "INSERT OR REPLACE INTO TSQL_PROCEDURE (NAME, PARAMS, BODY) VALUES (@name, @params, @body)",
-                new Dictionary<string, object?> { ["@name"] = proc.Groups[1].Value.ToUpperInvariant(), ["@params"] = string.Join(",", names), ["@body"] = proc.Groups[3].Value });
+            Run(db, "INSERT OR REPLACE INTO TSQL_PROCEDURE (NAME, BODY) VALUES (@name, @body)",
+                new Dictionary<string, object?> { ["@name"] = proc.Groups[1].Value.ToUpperInvariant(), ["@body"] = proc.Groups[2].Value });
             return (new List<ResultSet>(), 0);
         }
         return Run(db, Translate(batch, out var used), used.ToDictionary(n => n, n => Lookup(parameters, n)));
@@ -54,12 +53,11 @@ static class TSql
     /// <summary>Runs a stored procedure kept by CREATE PROCEDURE with the parameters of the call.</summary>
     public static (List<ResultSet> Results, int Affected) ExecuteProcedure(SqliteConnection db, string name, IDictionary<string, object?> parameters)
     {
-        var found = Run(db, "SELECT PARAMS, BODY FROM TSQL_PROCEDURE WHERE NAME = @name",
-            new Dictionary<string, object?> { ["@name"] = Regex.Replace(name, @"^(dbo\.)", "", RegexOptions.IgnoreCase).ToUpperInvariant() }).Results[0].Rows;
+        var found = Run(db, "SELECT BODY FROM TSQL_PROCEDURE WHERE NAME = @name",
+            new Dictionary<string, object?> { ["@name"] = name.ToUpperInvariant() }).Results[0].Rows;
         if (found.Count == 0)
             throw new InvalidOperationException($"Could not find stored procedure '{name}'.");
-        var declared = ((string)found[0][0]!).Split(',', StringSplitOptions.RemoveEmptyEntries);
-        return Execute(db, (string)found[0][1]!, declared.ToDictionary(n => n, n => Lookup(parameters, n), StringComparer.OrdinalIgnoreCase));
+        return Execute(db, (string)found[0][0]!, parameters);
     }
 
     static object? Lookup(IDictionary<string, object?> parameters, string name) =>
@@ -120,7 +118,6 @@ static class TSql
             // A DATE is given as its midnight, as SQL Server does when it compares one with a datetime.
             case "DATE": return ToDateTime(value)!.Value.Date.ToString("yyyy-MM-dd HH:mm:ss", Invariant);
             case "VARCHAR" when style == 105: return ToDateTime(value)!.Value.ToString("dd-MM-yyyy", Invariant);
-            case "VARCHAR" when style == null: return System.Convert.ToString(value, Invariant);
             default: throw new NotSupportedException($"CONVERT({type}, x, {style}) is not supported.");
         }
     }

@@ -9,8 +9,8 @@ using Microsoft.Data.Sqlite;
 
 sealed class TdsSession
 {
-    const byte PreLogin = 0x12, Login7 = 0x10, SqlBatch = 0x01, Rpc = 0x03, Attention = 0x06, Reply = 0x04;
-    const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttention = 0x20;
+    const byte PreLogin = 0x12, Login7 = 0x10, SqlBatch = 0x01, Rpc = 0x03, Reply = 0x04;
+    const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10;
     // LCID 0x0409 with case, accent-kana-width flags and sort id 52: SQL_Latin1_General_CP1_CI_AS
     static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
@@ -40,7 +40,6 @@ sealed class TdsSession
                     case Login7: Login(data); break;
                     case SqlBatch: Answer(false, () => TSql.Execute(db!, Encoding.Unicode.GetString(data, SkipHeaders(data), data.Length - SkipHeaders(data)), new Dictionary<string, object?>())); break;
                     case Rpc: Answer(true, () => Call(data)); break;
-                    case Attention: WriteDone(0xFD, DoneAttention, 0, 0); break;
                     default: throw new NotSupportedException($"TDS message type {type} is not supported.");
                 }
                 Send();
@@ -192,20 +191,13 @@ sealed class TdsSession
                 pos += length;
                 return Encoding.Unicode.GetString(data, pos - length, length);
             }
-            case 0x26: // INTN
+            case 0x26: // INTN, as ints are sent
             {
                 int length = data[pos + 1];
                 pos += 2 + length;
-                return length switch
-                {
-                    0 => null,
-                    1 => (long)data[pos - 1],
-                    2 => (long)BinaryPrimitives.ReadInt16LittleEndian(data.AsSpan(pos - 2)),
-                    4 => (long)BinaryPrimitives.ReadInt32LittleEndian(data.AsSpan(pos - 4)),
-                    _ => BinaryPrimitives.ReadInt64LittleEndian(data.AsSpan(pos - 8)),
-                };
+                return length == 0 ? null : BinaryPrimitives.ReadInt32LittleEndian(data.AsSpan(pos - 4));
             }
-            case 0x6A: case 0x6C: // DECIMALN, NUMERICN
+            case 0x6C: // NUMERICN, as decimals are sent
             {
                 byte scale = data[pos + 2];
                 int length = data[pos + 3];
