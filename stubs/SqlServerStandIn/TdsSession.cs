@@ -166,7 +166,7 @@ sealed class TdsSession
         }
         pos += 2; // option flags
         var values = new List<(string Name, object? Value)>();
-        while (pos < data.Length && data[pos] != 0xFF && data[pos] != 0x80)
+        while (pos < data.Length)
         {
             int length = data[pos++];
             string name = Encoding.Unicode.GetString(data, pos, 2 * length);
@@ -225,7 +225,7 @@ sealed class TdsSession
 
     void Answer(bool rpc, Func<(List<ResultSet> Results, int Affected)> execute)
     {
-        byte inner = rpc ? (byte)0xFF : (byte)0xFD;
+        byte inner = rpc ? (byte)0xFF : (byte)0xFD, last = rpc ? (byte)0xFE : (byte)0xFD;
         try
         {
             var (results, affected) = execute();
@@ -237,7 +237,7 @@ sealed class TdsSession
             if (affected >= 0)
                 WriteDone(inner, DoneMore | DoneCount, 0xC5, affected);
             if (rpc) WriteReturnStatus();
-            WriteDone(rpc ? (byte)0xFE : (byte)0xFD, 0, 0, 0);
+            WriteDone(last, 0, 0, 0);
         }
         catch (Exception e)
         {
@@ -256,7 +256,7 @@ sealed class TdsSession
             reply.WriteByte(0); // procedure name
             WriteInt32(1); // line
             if (rpc) WriteReturnStatus();
-            WriteDone(rpc ? (byte)0xFE : (byte)0xFD, DoneError, 0, 0);
+            WriteDone(last, DoneError, 0, 0);
         }
     }
 

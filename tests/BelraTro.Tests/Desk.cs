@@ -117,7 +117,7 @@ namespace BelraTro.Tests
 
         public static void Trip(string route, string vehicle, DateTime loading, string location, string nature, string journey, DateTime at) =>
             Sql("INSERT INTO PCSNP_TRIPTIMESTAMP (ROUTENAME, VEHICLENO, VEHICLEPRONAME, LOADINGDATE, LOADINGTIME, LOCATION, NATURECD, TRDATE, TRTIME, TARIFF, TOLLAMOUNT, FREEPREFIX, TRANSACTIONID, TRIPJOURNEY)" +
-                " VALUES (@r, @v, @v + ' OWNER', @d, @lt, @l, @n, @at, @t, 1, 10, '', @l, @j)",
-                "@r", route, "@v", vehicle, "@d", loading.Date, "@lt", loading, "@l", location, "@n", nature, "@at", at, "@t", at, "@j", journey);
+                " VALUES (@r, @v, @v + ' OWNER', @d, @lt, @l, @n, @at, @at, 1, 10, '', @l, @j)",
+                "@r", route, "@v", vehicle, "@d", loading.Date, "@lt", loading, "@l", location, "@n", nature, "@at", at, "@j", journey);
     }
 }
