@@ -38,7 +38,7 @@ sealed class TdsSession
                 {
                     case PreLogin: WritePreLogin(); break;
                     case Login7: Login(data); break;
-                    case SqlBatch: Answer(false, () => TSql.Execute(db!, Encoding.Unicode.GetString(data, SkipHeaders(data), data.Length - SkipHeaders(data)), new Dictionary<string, object?>())); break;
+                    case SqlBatch: Answer(false, () => TSql.Execute(db!, Encoding.Unicode.GetString(data.AsSpan(SkipHeaders(data))), new Dictionary<string, object?>())); break;
                     case Rpc: Answer(true, () => Call(data)); break;
                     default: throw new NotSupportedException($"TDS message type {type} is not supported.");
                 }
