@@ -221,7 +221,7 @@ namespace BelraTro
                     {
                         sb.Append(" AND LOADINGDATE <= @to");
                     }
-                    sb.Append(" ORDER BY LOADINGDATE, VEHICLENO, LOCATION");
+                    sb.Append(" ORDER BY PCSNP_TRIPTIMESTAMP.LOADINGDATE, VEHICLENO, LOCATION");
 
                     using (SqlCommand cmd = new SqlCommand(sb.ToString(), con))
                     {

@@ -147,10 +147,10 @@ namespace BelraTro
                             // shown, e.g. "01:07 PM".
                             cmd.Parameters.AddWithValue("@trdate", fullTimestamp);
                             cmd.Parameters.AddWithValue("@trtime", timeStr);
-                            // A null cell counts as 0. Text that is not a number throws, and the
-                            // catch below reports it.
-                            cmd.Parameters.AddWithValue("@tariff", Convert.ToDecimal(row.Cells["TARIFF"].Value ?? 0));
-                            cmd.Parameters.AddWithValue("@toll", Convert.ToDecimal(row.Cells["TOLLAMOUNT"].Value ?? 0));
+                            // A null or database-null cell counts as 0. Text that is not a number
+                            // throws, and the catch below reports it.
+                            cmd.Parameters.AddWithValue("@tariff", Convert.ToDecimal(row.Cells["TARIFF"].Value is DBNull ? 0 : row.Cells["TARIFF"].Value ?? 0));
+                            cmd.Parameters.AddWithValue("@toll", Convert.ToDecimal(row.Cells["TOLLAMOUNT"].Value is DBNull ? 0 : row.Cells["TOLLAMOUNT"].Value ?? 0));
                             cmd.Parameters.AddWithValue("@txid", row.Cells["TRANSACTIONID"].Value?.ToString() ?? "");
                             // TRIPID comes from the hidden column filled by the load query. It is
                             // the only key the UPDATE uses.

@@ -128,8 +128,8 @@ namespace BelraTro.Tests
         public void Get_time_stamp_filters_by_vehicle_and_by_the_from_and_to_dates()
         {
             Desk.Stop("Filter Way", "Filter Gate", "Lorry", 1);
-            foreach (var (vehicle, day) in new[] { ("FV01", 1), ("FV02", 1), ("FV01", 2), ("FV01", 3) })
-                Desk.Trip("Filter Way", vehicle, new DateTime(2024, 6, day, 9, 0, 0), "Filter Gate", "DEBIT", "OUTWARD", new DateTime(2024, 6, day, 10, 0, 0));
+            foreach (var (vehicle, month, day) in new[] { ("FV01", 6, 1), ("FV02", 6, 1), ("FV01", 6, 2), ("FV01", 6, 3), ("FV02", 5, 20) })
+                Desk.Trip("Filter Way", vehicle, new DateTime(2024, month, day, 9, 0, 0), "Filter Gate", "DEBIT", "OUTWARD", new DateTime(2024, month, day, 10, 0, 0));
             using (var form = OpenChart("Filter Way"))
             {
                 string[] Chart(string vehicle, string from, string to)
@@ -139,7 +139,7 @@ namespace BelraTro.Tests
                     Desk.Get<MaskedTextBox>(form, "maskedTBToDate").Text = to;
                     return Generate(form).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VEHICLENO"].Value + " " + r.Cells["LOADINGDATE"].Value).ToArray();
                 }
-                Assert.Equal(new[] { "FV01 01-06-2024", "FV02 01-06-2024", "FV01 02-06-2024", "FV01 03-06-2024" }, Chart("", "", ""));
+                Assert.Equal(new[] { "FV02 20-05-2024", "FV01 01-06-2024", "FV02 01-06-2024", "FV01 02-06-2024", "FV01 03-06-2024" }, Chart("", "", ""));
                 Assert.Equal(new[] { "FV01 01-06-2024", "FV01 02-06-2024", "FV01 03-06-2024" }, Chart("FV01", "", ""));
                 Assert.Equal(new[] { "FV01 02-06-2024" }, Chart("FV01", "02/06/2024", "02/06/2024"));
                 Assert.Equal(new[] { "FV01 02-06-2024", "FV01 03-06-2024" }, Chart("FV01", "02/06/2024", ""));

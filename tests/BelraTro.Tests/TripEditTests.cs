@@ -53,7 +53,8 @@ namespace BelraTro.Tests
         [Fact]
         public void Save_writes_each_rows_date_time_tariff_toll_and_transaction()
         {
-            Trips("SV01", "Save North");
+            Trips("SV01", "Save North", "Save South");
+            Desk.Sql("UPDATE PCSNP_TRIPTIMESTAMP SET TARIFF=NULL, TOLLAMOUNT=NULL WHERE LOCATION='Save South'");
             using (var form = OpenEdit("Edit Way", "SV01", "01-08-2024"))
             {
                 var row = Grid(form).Rows[0];
@@ -65,13 +66,15 @@ namespace BelraTro.Tests
                 Assert.Equal(new[] { "✅ Trip details updated successfully." }, Desk.Boxes(Desk.Get<Button>(form, "btnSAVE").PerformClick));
                 Assert.True(form.IsDisposed);
             }
-            var saved = Desk.Sql("SELECT TRDATE, TARIFF, TOLLAMOUNT, TRANSACTIONID FROM PCSNP_TRIPTIMESTAMP WHERE VEHICLENO='SV01'").Rows[0];
+            var rows = Desk.Sql("SELECT TRDATE, TARIFF, TOLLAMOUNT, TRANSACTIONID FROM PCSNP_TRIPTIMESTAMP WHERE VEHICLENO='SV01' ORDER BY TRIPID").Rows;
+            var saved = rows[0];
             Assert.Equal(new DateTime(2024, 8, 6, 13, 7, 0), Convert.ToDateTime(saved["TRDATE"]));
             Assert.Equal(3.5m, Convert.ToDecimal(saved["TARIFF"]));
             Assert.Equal(99m, Convert.ToDecimal(saved["TOLLAMOUNT"]));
             Assert.Equal("TXN-9", saved["TRANSACTIONID"]);
+            Assert.Equal(new[] { 0m, 0m }, new[] { Convert.ToDecimal(rows[1]["TARIFF"]), Convert.ToDecimal(rows[1]["TOLLAMOUNT"]) });
             using (var form = OpenEdit("Edit Way", "SV01", "01-08-2024"))
-                Assert.Equal(new[] { "DEBIT Save North 06-08-2024 01:07 PM" }, Listed(form));
+                Assert.Equal(new[] { "DEBIT Save North 06-08-2024 01:07 PM", "DEBIT Save South 01-08-2024 11:00 PM" }, Listed(form));
         }
 
         [Fact]
